@@ -1,0 +1,9 @@
+namespace AlreNor.Hub
+{
+    using UnityEngine;
+
+    internal class CrossPromotion
+    {
+
+    }
+}
