@@ -33,4 +33,8 @@ namespace AlreNor.Hub
         }
 
     }
+
+    public class HubPageController : MonoBehaviour
+    {
+    }
 }

@@ -25,4 +25,10 @@ namespace AlreNor.Hub
             ASceneController.LoadSceneAsync(s);
         }
     }
+
+    public enum HUB_CHOOSED
+    {
+        Portrait,
+        Landscape
+    }
 }
