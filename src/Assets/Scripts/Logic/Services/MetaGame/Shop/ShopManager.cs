@@ -25,7 +25,7 @@ namespace AlreNor.Services.MetaGame.Shop
                 Destroy(child);
             }
 
-            var shopCatalogue = ShopController.GetCatalogue(false).Then(catalogue => {
+            ShopController.GetCatalogue(false).Then(catalogue => {
                 foreach(var category in catalogue.Catalogue.Values)
                 {
                     foreach(var shopProductId in category.Products)
