@@ -16,13 +16,13 @@ namespace AlreNor.Hub
 
         public void ClickOnButton()
         {
-            string s = Portrait;
+            string sceneName = Portrait;
             if (_choosenHub == HUB_CHOOSED.Landscape)
             {
-                s = Landscape;
+                sceneName = Landscape;
             }
 
-            ASceneController.LoadSceneAsync(s);
+            ASceneController.LoadSceneAsync(sceneName);
         }
     }
 
